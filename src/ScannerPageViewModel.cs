@@ -1,3 +1,5 @@
+using System.Net.Http;
+using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Xamarin.Forms;
@@ -17,5 +19,42 @@ namespace Lorretra.Validator.ViewModels
 		public int ScanAttempts { get; set => Set(ref field, value); }
 
 		public RelayCommand SettingsCommand => new(() => NavigationService.NavigateTo("SettingsPage"));
+
+		public RelayCommand LoginCommand => new(async () =>
+		{
+			var (ok, text) = await Ask("login?pin=" + PIN);
+			if (ok)
+			{
+				Settings.SessionCode = text.Split('\n')[0];
+				Settings.EmployeeName = text.Split('\n')[1];
+				NavigationService.NavigateTo("ScannerPage");
+			}
+			Message = ok ? "" : text;
+		});
+
+		public RelayCommand ShowValidatePopupCommand => new(async () =>
+		{
+			var ticket = await Application.Current.MainPage.DisplayPromptAsync("Validate", "Ticket number");
+			if (!string.IsNullOrEmpty(ticket))
+			{
+				ScanAttempts++;
+				var (valid, text) = await Ask("validate?session=" + Settings.SessionCode + "&ticket=" + ticket);
+				MessageColor = valid ? Color.Green : Color.Red;
+				Message = text;
+			}
+		});
+
+		public RelayCommand LogoutCommand => new(() =>
+		{
+			Settings.SessionCode = null;
+			LayoutVisibility = false;
+			NavigationService.GoBack();
+		});
+
+		async Task<(bool, string)> Ask(string query)
+		{
+			var response = await new HttpClient().GetAsync(Settings.ClientURL + "/" + query);
+			return (response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+		}
 	}
 }
