@@ -20,7 +20,7 @@ namespace Lorretra.Validator.Views
 		{
 			// With a session, returning true swallows the back press; without one, default back
 			// navigation runs.
-			return string.IsNullOrEmpty(Settings.SessionCode) ? false : true;
+			return !string.IsNullOrEmpty(Settings.SessionCode);
 		}
 
         protected override void OnAppearing()
